@@ -1,0 +1,18 @@
+namespace Demands.DTO
+{
+    /// <summary>
+    /// Тип аккаунта
+    /// </summary>
+    public enum AccountType
+    {
+        /// <summary>
+        /// Пользователь
+        /// </summary>
+        User,
+
+        /// <summary>
+        /// Интеграция
+        /// </summary>
+        Integration
+    }
+}

@@ -1,0 +1,9 @@
+namespace Demands.DTO.Command
+{
+    /// <summary>
+    /// Принять выдачу корреспонденции.
+    /// </summary>
+    public class AcceptIssueCorrespondenceCommandApiDTO : DocumentCommandApiDTO
+    {
+    }
+}

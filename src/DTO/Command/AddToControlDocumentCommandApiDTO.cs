@@ -1,0 +1,9 @@
+namespace Demands.DTO.Command
+{
+	/// <summary>
+	/// Needs only the document id and the fields it inherits.
+	/// </summary>
+	public sealed class AddToControlDocumentCommandApiDTO : DocumentCommandApiDTO
+	{
+	}
+}

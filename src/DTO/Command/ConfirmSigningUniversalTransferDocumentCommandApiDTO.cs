@@ -1,0 +1,12 @@
+using Infrastructure.Commands.Operations;
+using System.ComponentModel.DataAnnotations;
+
+namespace Demands.DTO.Command
+{
+    /// <summary>
+    /// Подписать универсальный передаточный документ
+    /// </summary>
+    public class ConfirmSigningUniversalTransferDocumentCommandApiDTO : DocumentCommandApiDTO
+    {
+    }
+}

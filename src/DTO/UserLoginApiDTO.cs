@@ -1,0 +1,12 @@
+namespace Demands.DTO
+{
+	/// <summary>
+	/// Credentials for password sign-in.
+	/// </summary>
+	public sealed class UserLoginApiDTO
+	{
+		public string Login { get; set; }
+
+		public string Password { get; set; }
+	}
+}
