@@ -1,4 +1,3 @@
-using Infrastructure.Commands.Operations;
 using System.ComponentModel.DataAnnotations;
 
 namespace Demands.DTO.Command

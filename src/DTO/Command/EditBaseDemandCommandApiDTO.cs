@@ -85,7 +85,7 @@ namespace Demands.DTO.Command
         {
             var approver = new DocumentApproverApiDTO
             {
-                AppointmentId = appointmentId,
+                AppointmentId = (AppointmentIdentifierApiDTO)appointmentId,
                 Purpose = purpose,
                 Order = order,
             };
@@ -102,7 +102,7 @@ namespace Demands.DTO.Command
             var result = new DocumentImplementationApiDTO
             {
                 Id = Guid.NewGuid(),
-                AppointmentId = appointmentId,
+                AppointmentId = (AppointmentIdentifierApiDTO)appointmentId,
                 Purpose = "Custom"
             };
             Implementors.Add(result);
