@@ -23,6 +23,11 @@ namespace Demands.Common
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
             try
             {
                 // The whole object is loaded first, because the type field may come after the
@@ -37,9 +42,9 @@ namespace Demands.Common
             }
             catch (Exception ex)
             {
-                // Tags the failure with the reader's current token value for diagnostics. Data.Add
-                // throws if the key is already there, which would hide the original error.
-                ex.Data.Add("jsonNode", reader.Value);
+                // Tags the failure with the reader's current token value for diagnostics. A nested
+                // command has already tagged it, so the value is overwritten rather than added.
+                ex.Data["jsonNode"] = reader.Value;
                 throw;
             }
         }
