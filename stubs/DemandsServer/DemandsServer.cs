@@ -112,6 +112,7 @@ namespace Demands.Stubs
                 return id;
             }
 
+            // A token of another definition keeps every document, negative or not.
             bool Keeps(DocumentApiDTO d, TokenApiDTO token)
             {
                 var value = token.Value?.ToString();
