@@ -312,9 +312,9 @@ namespace Demands.Stubs
                 using (var zip = new ZipArchive(zipBody, ZipArchiveMode.Create, true))
                 {
                     AddEntry(zip, d.Number + ".txt", Encoding.UTF8.GetBytes(d.Title + Environment.NewLine + d.Text));
-                    foreach (var attachment in addAttachments ? d.Attachments : new List<AttachmentApiDTO>())
+                    foreach (var attachment in d.Attachments)
                     {
-                        if (files.TryGetValue(attachment.Id, out var file))
+                        if (addAttachments && files.TryGetValue(attachment.Id, out var file))
                             AddEntry(zip, file.Name, file.Body);
                     }
                 }
