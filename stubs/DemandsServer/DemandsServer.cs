@@ -303,7 +303,7 @@ namespace Demands.Stubs
                     .Prepend(new TokenApiDTO { Definition = Definition("Text"), Text = term, Value = term }));
             });
 
-            api.MapGet(documentsRoute + "Download", (Guid documentId, bool addAttachments) =>
+            api.MapGet(documentsRoute + "Download", (Guid documentId, bool addAttachments, HttpResponse response) =>
             {
                 if (Live(documentId) is not { } d)
                     return Results.NotFound();
@@ -318,7 +318,9 @@ namespace Demands.Stubs
                             AddEntry(zip, file.Name, file.Body);
                     }
                 }
-                return Results.File(zipBody.ToArray(), "application/zip", d.Number + ".zip");
+                // The archive goes out with a plain filename parameter alone, as a server may send it.
+                response.Headers.ContentDisposition = $"attachment; filename=\"{d.Number}.zip\"";
+                return Results.Bytes(zipBody.ToArray(), "application/zip");
             });
 
             api.MapPost("AttachmentClientApiService/Upload", async (HttpRequest r) =>

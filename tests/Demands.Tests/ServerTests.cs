@@ -316,13 +316,14 @@ namespace Demands.Tests
             {
                 o => o.UseHttpClient(),
                 o => o.UseAlternativeHttpClient(Timeout),
-                o => o.UseIsolatedHttpClient(Timeout)
+                o => o.UseIsolatedHttpClient(Timeout),
+                o => o.UseIsolatedHttpClient(Timeout, useFactoryClient: true)
             };
 
             foreach (var setup in setups)
             {
                 var context = Build(setup).GetContext();
-                await context.User.Login(Credentials("petrova"));
+                Assert.NotNull(await context.User.Login(Credentials("petrova")));
                 Assert.Equal(PetrovaId, await ActingEmployee(context));
             }
 

@@ -15,8 +15,8 @@ namespace Demands.Common.Http
 {
     /// <summary>
     /// Sends every API request with the bearer token, application name, profile and impersonation
-    /// headers, and turns responses into JSON or files. With an isolated timeout set, each instance
-    /// keeps its own cookies; otherwise all instances share the static CookieContainer.
+    /// headers, and turns responses into JSON or files. With an isolated timeout set and no factory
+    /// client, each instance keeps its own cookies; otherwise all instances share the static CookieContainer.
     /// </summary>
     internal class HttpClientService : IHttpService, IDisposable
     {
@@ -42,8 +42,9 @@ namespace Demands.Common.Http
             _options = options;
             _client = _httpClientFactory.CreateClient("DemandsApi");
             // An isolated timeout gives this instance a private cookie jar, so its sign-in does
-            // not leak into other instances.
-            _cookies = _options.IsolatedAuthenticationTimeout.HasValue ? new CookieContainer() : CookieContainer;
+            // not leak into other instances. The factory client's handler uses the static jar, so
+            // with it the static jar is read as well.
+            _cookies = _options.IsolatedAuthenticationTimeout.HasValue && !_options.UseFactoryClient ? new CookieContainer() : CookieContainer;
         }
 
         public void AddCookie(string name, string value)
@@ -195,9 +196,9 @@ namespace Demands.Common.Http
             await response.SmartEnsureSuccessStatusCode();
 
             var content = response.Content;
-            // Uses only the RFC 5987 filename* value; a response that carries just a plain
-            // filename, or no Content-Disposition header at all, leaves the name null or throws.
-            var fileName = content.Headers.ContentDisposition.FileNameStar;
+            // Takes the RFC 5987 filename* value, else the plain filename; without a
+            // Content-Disposition header the name is null.
+            var fileName = content.Headers.ContentDisposition?.FileNameStar ?? content.Headers.ContentDisposition?.FileName;
 
             var body = await content.ReadAsByteArrayAsync();
 

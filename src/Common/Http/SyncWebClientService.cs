@@ -109,11 +109,12 @@ namespace Demands.Common.Http
                 if (responseStream == null)
                     return null;
 
-                var contentDisposition = new ContentDisposition(response.GetResponseHeader("Content-Disposition"));
-                // Drops the first six characters of the filename* value before unescaping. If the
-                // header lacks filename*, the indexer returns null and Remove throws.
-                var encodedString = contentDisposition.Parameters["filename*"].Remove(0, 6);
-                var fileName = Uri.UnescapeDataString(encodedString);
+                var header = response.GetResponseHeader("Content-Disposition");
+                var contentDisposition = string.IsNullOrEmpty(header) ? null : new ContentDisposition(header);
+                // Drops the charset'language' prefix of the filename* value before unescaping. If the
+                // header lacks filename*, the plain filename is taken; without a header the name is null.
+                var encodedString = contentDisposition?.Parameters["filename*"];
+                var fileName = encodedString == null ? contentDisposition?.FileName : Uri.UnescapeDataString(encodedString.Substring(encodedString.LastIndexOf('\'') + 1));
                 using (var resultStream = new MemoryStream())
                 {
                     responseStream.CopyTo(resultStream);
