@@ -202,9 +202,8 @@ namespace Demands.Services
 
         public async Task<FileApiDTO> Download(DownloadDocumentApiDTO dto, CancellationToken ct = default)
         {
-            var addAttachments = nameof(dto.AddAttachments);
             // The bool is formatted as "True" or "False".
-            var requestUri = $"{nameof(DocumentClientApiService)}/{nameof(Download)}?{nameof(dto.DocumentId)}={dto.DocumentId}&{addAttachments}={dto.AddAttachments}";
+            var requestUri = $"{nameof(DocumentClientApiService)}/{nameof(Download)}?{nameof(dto.DocumentId)}={dto.DocumentId}&{nameof(dto.AddAttachments)}={dto.AddAttachments}";
 
             return await Context.DownloadAsync(requestUri, ct);
         }

@@ -79,7 +79,7 @@ namespace Demands.Services
 		{
 			// The + binds tighter than ??, so the fallback is ApiHost followed by "/butler/". A
 			// base without a trailing slash would have its last segment replaced by the path.
-			return new Uri(new Uri((_options.ButlerApiHost ?? _options.ApiHost + "/butler/")), path);
+			return new Uri(new Uri(_options.ButlerApiHost ?? _options.ApiHost + "/butler/"), path);
 		}
 	}
 }
