@@ -189,7 +189,7 @@ namespace Demands.Common.Http
 
         private static HttpWebResponse GetResponse(IInternalDemandsApiContext context, HttpWebRequest request)
         {
-            WebResponse response = null;
+            HttpWebResponse response = null;
             // When Middleware is set it wraps the call. If Middleware never invokes the action,
             // response stays null and this method returns null.
             if (context.Middleware != null)
@@ -204,7 +204,7 @@ namespace Demands.Common.Http
                 response = request.GetResponseSupressException();
             }
 
-            return (HttpWebResponse) response;
+            return response;
         }
 
         public SyncWebClientService(DemandsApiOptions options)
