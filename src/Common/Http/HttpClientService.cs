@@ -36,6 +36,12 @@ namespace Demands.Common.Http
         /// </summary>
         internal static readonly CookieContainer CookieContainer = new CookieContainer();
 
+        /// <summary>
+        /// Picks both the isolated client and its private cookie jar, so the jar that is read is
+        /// always the one the sending client fills.
+        /// </summary>
+        private bool UsesIsolatedClient => _options.IsolatedAuthenticationTimeout.HasValue && !_options.UseFactoryClient;
+
         public HttpClientService(IHttpClientFactory httpClientFactory, DemandsApiOptions options)
         {
             _httpClientFactory = httpClientFactory;
@@ -44,7 +50,7 @@ namespace Demands.Common.Http
             // An isolated timeout gives this instance a private cookie jar, so its sign-in does
             // not leak into other instances. The factory client's handler uses the static jar, so
             // with it the static jar is read as well.
-            _cookies = _options.IsolatedAuthenticationTimeout.HasValue && !_options.UseFactoryClient ? new CookieContainer() : CookieContainer;
+            _cookies = UsesIsolatedClient ? new CookieContainer() : CookieContainer;
         }
 
         public void AddCookie(string name, string value)
@@ -250,7 +256,7 @@ namespace Demands.Common.Http
         {
             // The isolated client sends Windows default credentials and uses the chosen cookie jar
             // along with its own timeout.
-            if (_options.IsolatedAuthenticationTimeout.HasValue && !_options.UseFactoryClient)
+            if (UsesIsolatedClient)
             {
                 return _isolatedClient ?? (_isolatedClient = new HttpClient(new HttpClientHandler
                 {
